@@ -16,13 +16,13 @@ public class SmenaKamera : MonoBehaviour {
 	public GameObject BUTTON_2;
 	public GameObject HOME;
 	public float Timer;
-AdmobVNTIS_Interstitial xxx;
+AdmobVNTIS_Interstitial interstitial;
 	public static int VIEW = 1;
 
 	void Start () {
       // Requires an object with this exact name in the scene; if it is absent, Find returns null
       // and Start throws.
-      xxx = (AdmobVNTIS_Interstitial)GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");
+      interstitial = (AdmobVNTIS_Interstitial)GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");
 		camera1.enabled = (true);
 		camera2.enabled = (false);
 	}
@@ -32,7 +32,7 @@ AdmobVNTIS_Interstitial xxx;
 		Timer += Time.deltaTime;
 if (Timer > 60)
 {
-xxx.showInterstitialImmediately();
+interstitial.showInterstitialImmediately();
 Timer = 0;
 }
 		if (CarChange.selectScreen){
