@@ -28,7 +28,6 @@ AdmobVNTIS_Interstitial interstitial;
 	}
 
 	void Update () {
-		bool ap = true;
 		Timer += Time.deltaTime;
 if (Timer > 60)
 {
@@ -46,12 +45,12 @@ Timer = 0;
 
 				// VIEW is static, so it keeps the last view across scene loads until this runs
 				// again.
-				if (camera1.enabled == false & camera2.enabled == ap) VIEW = 2;
-				if (camera1.enabled == ap & camera2.enabled == false) VIEW = 1;
+				if (camera1.enabled == false & camera2.enabled) VIEW = 2;
+				if (camera1.enabled & camera2.enabled == false) VIEW = 1;
 
 		// The same tap can hit both this HOME check and the BUTTON_1 check below, so HOME returns
 		// early first.
-		if (Input.GetMouseButtonUp(0) & camera1.enabled == ap & camera2.enabled == false){
+		if (Input.GetMouseButtonUp(0) & camera1.enabled & camera2.enabled == false){
 			Ray ray1 = camera1.ScreenPointToRay (Input.mousePosition);	
 
 			if (Physics.Raycast(ray1, out hits) && hits.collider.gameObject == HOME){
@@ -62,7 +61,7 @@ Timer = 0;
 		}
 		// This check runs before the camera1 branch so that a toggle here returns and the same
 		// release cannot switch back.
-		if (Input.GetMouseButtonUp(0) & camera1.enabled == false & camera2.enabled == ap){
+		if (Input.GetMouseButtonUp(0) & camera1.enabled == false & camera2.enabled){
 			Ray ray2 = camera2.ScreenPointToRay (Input.mousePosition);	
 
 			if (Physics.Raycast(ray2, out hits) && hits.collider.gameObject == BUTTON_2) {
@@ -76,7 +75,7 @@ Timer = 0;
 
 
 
-		if (Input.GetMouseButtonUp(0) & camera1.enabled == ap & camera2.enabled == false){
+		if (Input.GetMouseButtonUp(0) & camera1.enabled & camera2.enabled == false){
 			Ray ray2 = camera1.ScreenPointToRay (Input.mousePosition);	
 					
 			if (Physics.Raycast(ray2, out hits) && hits.collider.gameObject == BUTTON_1){
