@@ -76,9 +76,9 @@ Timer = 0;
 
 
 		if (Input.GetMouseButtonUp(0) & camera1.enabled & camera2.enabled == false){
-			Ray ray2 = camera1.ScreenPointToRay (Input.mousePosition);	
+			Ray ray1 = camera1.ScreenPointToRay (Input.mousePosition);	
 					
-			if (Physics.Raycast(ray2, out hits) && hits.collider.gameObject == BUTTON_1){
+			if (Physics.Raycast(ray1, out hits) && hits.collider.gameObject == BUTTON_1){
 				AudioSource.PlayClipAtPoint(Click, new Vector3(camera1.transform.position.x, camera1.transform.position.y,camera1.transform.position.z));
 				camera2.enabled = (!camera2.enabled);      
 				camera1.enabled = (!camera1.enabled);
